@@ -173,14 +173,16 @@ public class Scene {
 	}
 
 	/// <summary>
-	/// A bullet tagged tag enters the trigger of the object.
+	/// A bullet tagged tag enters the trigger of the object; returns the bullet, or null when the
+	/// object is not shown.
 	/// </summary>
-	public void Hit(string name, string tag = "Pew") {
+	public GameObject Hit(string name, string tag = "Pew") {
 		GameObject gameObject = FindShown(name);
-		if (gameObject == null) return;
+		if (gameObject == null) return null;
 		GameObject bullet = new GameObject("shot");
 		bullet.tag = tag;
 		gameObject.SendMessage("OnTriggerEnter2D", bullet.AddComponent<Collider2D>());
+		return bullet;
 	}
 
 	public void Show() {
