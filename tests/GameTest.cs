@@ -38,6 +38,13 @@ public abstract class GameTest {
 		return text;
 	}
 
+	/// <summary>
+	/// How often a line was printed since the last call.
+	/// </summary>
+	protected int Printed(string line) {
+		return Printed().Split(line).Length - 1;
+	}
+
 	protected static string SpriteOf(Scene scene, string name) {
 		return scene.Find(name).GetComponent<SpriteRenderer>().sprite.name;
 	}
