@@ -6,9 +6,11 @@ public class MusicBtn2 : MonoBehaviour {
 
 	void Start()
 	{
-		// Resets MusicPref to 0, music on, every time this object starts.
-		PlayerPrefs.SetInt("MusicPref",0);
+		// Saves MusicPref 0, music on, only when no choice is saved yet.
+		if(!PlayerPrefs.HasKey("MusicPref")){
+			PlayerPrefs.SetInt("MusicPref",0);
 			PlayerPrefs.Save();
+		}
 	}
 
 	void OnMouseDown() //mouse down

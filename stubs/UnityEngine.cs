@@ -227,6 +227,10 @@ namespace UnityEngine {
 			return Values.TryGetValue(key, out value) ? int.Parse(value, CultureInfo.InvariantCulture) : 0;
 		}
 
+		public static bool HasKey(string key) {
+			return Values.ContainsKey(key);
+		}
+
 		public static void SetInt(string key, int value) {
 			Values[key] = value.ToString(CultureInfo.InvariantCulture);
 		}

@@ -37,11 +37,14 @@ public class MenuSceneTests : GameTest {
 		Assert.False(music.isPlaying);
 		Assert.True(scene.Find("musicyellow").activeSelf);
 		Assert.False(scene.Find("musicBrown").activeSelf);
-		// MusicBtn2 starts on the first frame its icon is shown.
+		// MusicBtn2 starts on the first frame its icon is shown and keeps the saved choice.
 		scene.Frames(1);
-		Assert.Equal(0, PlayerPrefs.GetInt("MusicPref"));
+		Assert.Equal(1, PlayerPrefs.GetInt("MusicPref"));
+		scene = Scene.Load("menu");
+		music = scene.Find("menu").audio;
+		Assert.False(music.isPlaying);
+		Assert.True(scene.Find("musicyellow").activeSelf);
 
-		PlayerPrefs.SetInt("MusicPref", 1);
 		scene.Click("musicyellow");
 		Assert.Equal(0, PlayerPrefs.GetInt("MusicPref"));
 		Assert.True(music.isPlaying);
