@@ -12,7 +12,9 @@ public class Exit : MonoBehaviour {
 	
 	void OnMouseDown()
 	{
-		audio.Play();
+		if(PlayerPrefs.GetInt("SoundPref") == 0){
+			audio.Play();
+		}
 		GetComponent<SpriteRenderer>().sprite = ChangeTexture2;
 		exitDialog.SetActive(true);		
 		if(PlayerPrefs.GetInt("showAds") != 1)
