@@ -178,10 +178,6 @@ public class AlienController : MonoBehaviour {
 			int animEll = 0;
 			blood = (GameObject)Instantiate(bloods[animEll], transform.position, transform.rotation);
 			blood.transform.position = blooodpos.transform.position;
-			if(PlayerPrefs.GetInt("SoundPref") == 0)
-			{
-				blood.audio.Play();
-			}
 			dd1.GetComponent<SpriteRenderer>().sprite = c1;
 			d2.GetComponent<SpriteRenderer>().sprite = c2;
 			d3.GetComponent<SpriteRenderer>().sprite = c3;
