@@ -1,7 +1,4 @@
 using UnityEngine;
-using Prime31;
-
-using UnityEngine.UI;
 
 public class SounDBtn : MonoBehaviour 
 {

@@ -1,8 +1,4 @@
 using UnityEngine;
-using Prime31;
-
-
-using UnityEngine.UI;
 
 public class SoundBtn2 : MonoBehaviour 
 {

@@ -248,7 +248,3 @@ namespace UnityEngine {
 		}
 	}
 }
-
-// Namespaces that src/ imports and uses nothing from.
-namespace UnityEngine.UI { }
-namespace Prime31 { }
