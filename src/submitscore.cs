@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class submitscore : MonoBehaviour
 {
-	public submitscore()
-	{
-	}
 	private void OnMouseDown()
 	{
 		// Play Games calls only run in an Android build, never in the editor.
@@ -16,7 +13,7 @@ public class submitscore : MonoBehaviour
 				// score.
 				GooglePlayCenterWrapper.SubmitScore(GooglePlayCenterWrapper.score, PlayerPrefs.GetInt("highscore"));
 				GooglePlayCenterWrapper.showLeaderboard(GooglePlayCenterWrapper.score);
-				Debug.Log(" Unity ***" + " showLeaderboard   ");
+				Debug.Log(" Unity *** showLeaderboard   ");
 			}
 			else
 			{
@@ -25,7 +22,7 @@ public class submitscore : MonoBehaviour
 				GooglePlayCenterWrapper.beginSignIn();
 				GooglePlayCenterWrapper.SubmitScore(GooglePlayCenterWrapper.score, PlayerPrefs.GetInt("highscore"));
 				GooglePlayCenterWrapper.showLeaderboard(GooglePlayCenterWrapper.score);
-				Debug.Log("Unity ***" + "  Signing In ");
+				Debug.Log("Unity ***  Signing In ");
 			}
 		}
 	}
