@@ -159,9 +159,8 @@ public class AlienController : MonoBehaviour {
 		plays=1; //Bullet Sound
 		// Hit count for this alien: 1 and 2 show markers, 3 kills it.
 		counter++;
-		int animEl = 0;
 		// This copy has its sprite cleared, so only its sound is used.
-		GameObject mm = (GameObject)Instantiate(bloods[animEl]);
+		GameObject mm = (GameObject)Instantiate(bloods[0]);
 		mm.GetComponent<SpriteRenderer>().sprite = null;
 		mm.transform.position = blooodpos.transform.position;
 		// A SoundPref of 0 means sound is on.
@@ -172,11 +171,9 @@ public class AlienController : MonoBehaviour {
 		// Stores count before this hit's points are added.
 		PlayerPrefs.SetFloat("a", count); //Score
 		PlayerPrefs.Save();
-		int y=0;
 		if(counter==1)
 		{
-			int animEll = 0;
-			blood = (GameObject)Instantiate(bloods[animEll], transform.position, transform.rotation);
+			blood = (GameObject)Instantiate(bloods[0], transform.position, transform.rotation);
 			blood.transform.position = blooodpos.transform.position;
 			dd1.GetComponent<SpriteRenderer>().sprite = c1;
 			d2.GetComponent<SpriteRenderer>().sprite = c2;
@@ -195,8 +192,7 @@ public class AlienController : MonoBehaviour {
 		}
 		if(counter==2)
 	{
-			int animEll =0;
-			blood = (GameObject)Instantiate(bloods[animEll], transform.position, transform.rotation);
+			blood = (GameObject)Instantiate(bloods[0], transform.position, transform.rotation);
 			blood.transform.position = blooodpos.transform.position;
 			dd1.GetComponent<SpriteRenderer>().sprite = c1;
 			d2.GetComponent<SpriteRenderer>().sprite = c2;
@@ -221,7 +217,7 @@ public class AlienController : MonoBehaviour {
 			kill = kill+1;
 			cameraascheck = 0;
 			Destroy(blood);
-			GameObject tmpObj = (GameObject)Instantiate(ammo[y],transform.position, transform.rotation);
+			GameObject tmpObj = (GameObject)Instantiate(ammo[0],transform.position, transform.rotation);
 			tmpObj.transform.position = transform.position;
 			if(PlayerPrefs.GetInt("SoundPref") == 0)
 			{

@@ -128,8 +128,7 @@ public class Inverse : MonoBehaviour {
 			// aliens.
 			AlienController.count = AlienController.count + 2;
 			AlienController.kill = AlienController.kill+1;
-			int animEll = 0;
-			GameObject tmpObj = (GameObject)Instantiate(ammo[animEll], transform.position, transform.rotation);
+			GameObject tmpObj = (GameObject)Instantiate(ammo[0], transform.position, transform.rotation);
 			tmpObj.transform.position = transform.position;
 			Destroy(gameObject);
 			}//else if

@@ -78,7 +78,7 @@ public class SmallDino : MonoBehaviour
 
 	void Start () 
 	{
-		modevalue = (PlayerPrefs.GetInt("modeselection"));
+		modevalue = PlayerPrefs.GetInt("modeselection");
 	}
 
 	/// <summary>
@@ -162,8 +162,7 @@ public class SmallDino : MonoBehaviour
 				// key also reads as 0, so sound defaults to on.
 				if (PlayerPrefs.GetInt ("SoundPref") == 0) 
 				{
-					int spawnIndex = 0;
-					GameObject clon = (GameObject)Instantiate (hitsound [spawnIndex], transform.position, transform.rotation);
+					GameObject clon = (GameObject)Instantiate (hitsound [0], transform.position, transform.rotation);
 					clon.transform.position = transform.position;
 
 					if (PlayerPrefs.GetInt ("SoundPref") == 0) 
@@ -211,8 +210,7 @@ public class SmallDino : MonoBehaviour
 					AlienController.scoress++;
 					AlienController.kill ++;
 					
-					int spawnIndex = 0;
-					GameObject clon = (GameObject)Instantiate (ammo[spawnIndex], transform.position, transform.rotation);
+					GameObject clon = (GameObject)Instantiate (ammo[0], transform.position, transform.rotation);
 					clon.transform.position = transform.position;
 
 					if(PlayerPrefs.GetInt ("SoundPref") == 0)
