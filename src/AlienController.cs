@@ -160,13 +160,13 @@ public class AlienController : MonoBehaviour {
 		// Hit count for this alien: 1 and 2 show markers, 3 kills it.
 		counter++;
 		// This copy has its sprite cleared, so only its sound is used.
-		GameObject mm = (GameObject)Instantiate(bloods[0]);
-		mm.GetComponent<SpriteRenderer>().sprite = null;
-		mm.transform.position = blooodpos.transform.position;
+		GameObject hitSound = (GameObject)Instantiate(bloods[0]);
+		hitSound.GetComponent<SpriteRenderer>().sprite = null;
+		hitSound.transform.position = blooodpos.transform.position;
 		// A SoundPref of 0 means sound is on.
 		if(PlayerPrefs.GetInt("SoundPref") == 0)
 		{
-			mm.audio.Play();
+			hitSound.audio.Play();
 		}
 		// Stores count before this hit's points are added.
 		PlayerPrefs.SetFloat("a", count); //Score

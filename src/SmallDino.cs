@@ -162,12 +162,12 @@ public class SmallDino : MonoBehaviour
 				// key also reads as 0, so sound defaults to on.
 				if (PlayerPrefs.GetInt ("SoundPref") == 0) 
 				{
-					GameObject clon = (GameObject)Instantiate (hitsound [0], transform.position, transform.rotation);
-					clon.transform.position = transform.position;
+					GameObject clone = (GameObject)Instantiate (hitsound [0], transform.position, transform.rotation);
+					clone.transform.position = transform.position;
 
 					if (PlayerPrefs.GetInt ("SoundPref") == 0) 
 					{
-						clon.audio.Play ();
+						clone.audio.Play ();
 					}
 				}
 				
@@ -210,12 +210,12 @@ public class SmallDino : MonoBehaviour
 					AlienController.scoress++;
 					AlienController.kill ++;
 					
-					GameObject clon = (GameObject)Instantiate (ammo[0], transform.position, transform.rotation);
-					clon.transform.position = transform.position;
+					GameObject clone = (GameObject)Instantiate (ammo[0], transform.position, transform.rotation);
+					clone.transform.position = transform.position;
 
 					if(PlayerPrefs.GetInt ("SoundPref") == 0)
 					{
-						clon.audio.Play ();
+						clone.audio.Play ();
 					}
 					Destroy (gameObject);
 
